@@ -1,4 +1,5 @@
 using System.Globalization;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -83,6 +84,14 @@ namespace CPKAudioMixer.Tests
             main.Show();
             main.tsmiFileExit.PerformClick();
             Assert.True(closed);
+        }
+
+        [Fact]
+        public void Readme_stands_beside_the_built_program_where_Help_Readme_looks()
+        {
+            string folder = Path.GetDirectoryName(new System.Uri(typeof(FMain).Assembly.CodeBase).LocalPath);
+            string readme = Path.Combine(folder, @"readme\readme_en.pdf".Replace('\\', Path.DirectorySeparatorChar));
+            Assert.StartsWith("%PDF", File.ReadAllText(readme));
         }
     }
 }
