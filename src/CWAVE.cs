@@ -102,7 +102,7 @@ namespace CPKAudioMixer {
                             nAvgBytesPerSec = BR.ReadUInt32();
                             nBlockAlign = BR.ReadUInt16();
                             wBitsPerSample = BR.ReadUInt16();
-                            if (wFormatTag == 1) {
+                            if (wFormatTag != 2) {
                                 if (FMTSize > 16) {
                                     BR.ReadBytes((int)FMTSize - 16);
                                 }
