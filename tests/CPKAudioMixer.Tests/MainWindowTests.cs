@@ -64,7 +64,13 @@ namespace CPKAudioMixer.Tests
                 Assert.Equal(version, main.AboutWindow.lbVersion.Text);
 
                 var timer = new System.Windows.Forms.Timer { Interval = 300 };
-                timer.Tick += (s, e) => main.AboutWindow.btnOK.PerformClick();
+                int ticks = 0;
+                // Every third tick closes the window some other way, so a dead OK fails instead of hanging.
+                timer.Tick += (s, e) =>
+                {
+                    if (++ticks % 3 == 0) main.AboutWindow.Close();
+                    else main.AboutWindow.btnOK.PerformClick();
+                };
                 timer.Start();
                 main.tsmiHelpAbout.PerformClick();
                 Assert.Equal(DialogResult.OK, main.AboutWindow.DialogResult);
