@@ -96,7 +96,7 @@ namespace CPKAudioMixer.Tests
         public void Readme_stands_beside_the_built_program_where_Help_Readme_looks()
         {
             string folder = Path.GetDirectoryName(new System.Uri(typeof(FMain).Assembly.CodeBase).LocalPath);
-            string readme = Path.Combine(folder, @"readme\readme_en.pdf".Replace('\\', Path.DirectorySeparatorChar));
+            string readme = Path.Combine(folder, "readme", "readme_en.pdf");
             Assert.StartsWith("%PDF", File.ReadAllText(readme));
         }
     }
