@@ -238,11 +238,13 @@ namespace CPKAudioMixer {
         /// when the audio is compressed; otherwise returns the result of Get_Audio_Data.
         /// </summary>
         public int Read_CPK_File(string FilePath) {
+            FileStream FS = null;
+
             try {
                 FileInfo FI = new FileInfo(FilePath);
                 long RawDataLength = FI.Length;
 
-                FileStream FS = new FileStream(FilePath, FileMode.Open, FileAccess.Read);
+                FS = new FileStream(FilePath, FileMode.Open, FileAccess.Read);
                 BinaryReader BR = new BinaryReader(FS);
 
                 Values_By_Default();
@@ -293,6 +295,8 @@ namespace CPKAudioMixer {
                 FS.Close();
             }
             catch (Exception) {
+                // A read that fails part way must still release the file.
+                FS?.Close();
                 return 1;
             }
 
@@ -304,8 +308,10 @@ namespace CPKAudioMixer {
         /// raw_data unchanged apart from the audio chunks.
         /// </summary>
         public int Save_CPK_File(string FilePath) {
+            FileStream FS = null;
+
             try {
-                FileStream FS = new FileStream(FilePath, FileMode.Create, FileAccess.Write);
+                FS = new FileStream(FilePath, FileMode.Create, FileAccess.Write);
                 BinaryWriter BW = new BinaryWriter(FS);
 
                 AuxIO.Save_UInt32_BE(ref BW, film_sign);
@@ -338,6 +344,13 @@ namespace CPKAudioMixer {
                 FS.Close();
             }
             catch (Exception) {
+                // After a failed write the close can fail again while flushing, but the file is
+                // released either way.
+                try {
+                    FS?.Close();
+                }
+                catch (Exception) {
+                }
                 return 1;
             }
 

@@ -18,8 +18,8 @@ namespace CPKAudioMixer {
 
         public string[] FileTypeStrings = new string[3];
         /// <summary>
-        /// Indexed by the WAVE format tag; only slot 0 is filled, so Get_WAVE_Format_String returns
-        /// an empty string for tags 1 and up.
+        /// Indexed by the film's audio_compression value, where 0 is uncompressed PCM; only slot 0
+        /// is filled, so Get_WAVE_Format_String returns an empty string for other values.
         /// </summary>
         public string[] WAVETypeStrings = new string[1];
         /// <summary>

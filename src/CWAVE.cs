@@ -67,14 +67,16 @@ namespace CPKAudioMixer {
         }
 
         /// <summary>
-        /// Reads chunks in any order until "data"; unknown chunks are skipped by their length.
-        /// Returns 1 when there is no data chunk or a read fails.
+        /// Reads chunks in any order until "data"; unknown chunks are skipped by their length and
+        /// pad byte. Returns 1 when there is no data chunk or a read fails.
         /// </summary>
         public int Read_WAVE_File(string FilePath) {
+            FileStream FS = null;
+
             try {
                 BinaryReader BR;
 
-                FileStream FS = new FileStream(FilePath, FileMode.Open);
+                FS = new FileStream(FilePath, FileMode.Open, FileAccess.Read);
                 BR = new BinaryReader(FS);
 
                 RawWAVEData = new byte[0];
@@ -132,7 +134,8 @@ namespace CPKAudioMixer {
 
                         default:
                             BytesToRead = BR.ReadUInt32();
-                            BR.ReadBytes((int)BytesToRead);
+                            // A chunk of odd length is followed by a pad byte.
+                            BR.ReadBytes((int)(BytesToRead + BytesToRead % 2));
                             break;
                     }
                     if (exit_loop) {
@@ -147,6 +150,8 @@ namespace CPKAudioMixer {
                 }
             }
             catch (Exception) {
+                // A read that fails part way must still release the file.
+                FS?.Close();
                 return 1;
             }
 
@@ -158,8 +163,10 @@ namespace CPKAudioMixer {
         /// Recalculate_Values throw and the method returns 1.
         /// </summary>
         public int Save_WAVE_File(string FilePath) {
+            FileStream FS = null;
+
             try {
-                FileStream FS = new FileStream(FilePath, FileMode.Create);
+                FS = new FileStream(FilePath, FileMode.Create);
                 BinaryWriter BW = new BinaryWriter(FS);
 
                 Recalculate_Values();
@@ -196,6 +203,13 @@ namespace CPKAudioMixer {
                 FS.Close();
             }
             catch (Exception) {
+                // After a failed write the close can fail again while flushing, but the file is
+                // released either way.
+                try {
+                    FS?.Close();
+                }
+                catch (Exception) {
+                }
                 return 1;
             }
 
@@ -256,11 +270,15 @@ namespace CPKAudioMixer {
                 nSamplesPerBlock = (ushort)
                     (((nBlockAlign - (7 * nChannels)) * 8) /
                         (wBitsPerSample * nChannels) + 2);
-                nAvgBytesPerSec = (nSamplesPerSec / nSamplesPerBlock) * nBlockAlign;
-                dwSampleLength = (uint)
-                        ((RawWAVEData.Length / nBlockAlign + 1) *
-                            (((nBlockAlign - (4 * nChannels)) * 8) /
-                                (wBitsPerSample * nChannels) + 1));
+                nAvgBytesPerSec = nSamplesPerSec * nBlockAlign / nSamplesPerBlock;
+                // Whole blocks hold nSamplesPerBlock samples each; a shorter last block holds
+                // what the same formula gives for its length.
+                dwSampleLength = (uint)(RawWAVEData.Length / nBlockAlign * nSamplesPerBlock);
+                if (RawWAVEData.Length % nBlockAlign != 0) {
+                    dwSampleLength += (uint)
+                        ((((RawWAVEData.Length % nBlockAlign) - (7 * nChannels)) * 8) /
+                            (wBitsPerSample * nChannels) + 2);
+                }
             }
             else {
                 // 36 is 4 (WAVE) + 24 (fmt) + 8 (data header); for example, 16-bit stereo at 44100

@@ -176,7 +176,7 @@ namespace CPKAudioMixer
         //Save a CPK file.
         private void btnSaveVideo_Click(object sender, EventArgs e)
         {
-            sfdSave.DefaultExt = "*.cpk";
+            sfdSave.DefaultExt = "cpk";
             sfdSave.Filter = AppLanguage.FileTypeStrings[1];
             sfdSave.FileName = txtSaveVideo.Text;
             if (sfdSave.ShowDialog() == DialogResult.OK)

@@ -147,8 +147,12 @@ namespace CPKAudioMixer.Tests
             CCPK film = new CCPK();
             CWAVE wave = new CWAVE();
             Assert.Equal(0, film.Read_CPK_File(source));
-            Assert.Equal(0, wave.Read_WAVE_File(Write_WAVE("b.wav", Fmt(1, channels, 22050, bits, new byte[0]),
-                Chunk("data", imported))));
+            string wavePath = Write_WAVE("b.wav", Fmt(1, channels, 22050, bits, new byte[0]), Chunk("data", imported));
+            // A player that has the WAVE open for reading does not stop the import.
+            using (new FileStream(wavePath, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                Assert.Equal(0, wave.Read_WAVE_File(wavePath));
+            }
             Assert.True(wave.wFormatTag == 1 && wave.nSamplesPerSec == film.audio_frequency
                 && wave.nChannels == film.audio_num_channels && wave.wBitsPerSample == film.audio_bits_per_sample);
 
